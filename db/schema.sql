@@ -1,0 +1,117 @@
+-- Tables of the ICON.Database records; the columns are those that each *_Command reads and writes.
+CREATE TABLE IF NOT EXISTS Master_User (
+	Id NVARCHAR(50) NOT NULL,
+	Username NVARCHAR(100),
+	Password NVARCHAR(255),
+	Name NVARCHAR(255),
+	Tel NVARCHAR(50),
+	Status NVARCHAR(50),
+	CreateBy NVARCHAR(100),
+	CreateDate DATETIME,
+	MidifyBy NVARCHAR(100),
+	ModifyDate DATETIME,
+	PRIMARY KEY (Id)
+);
+
+CREATE TABLE IF NOT EXISTS Master_Role (
+	Id NVARCHAR(50) NOT NULL,
+	Code NVARCHAR(50),
+	Name NVARCHAR(255),
+	Status NVARCHAR(50),
+	CreateBy NVARCHAR(100),
+	CreateDate DATETIME,
+	ModifyBy NVARCHAR(100),
+	ModifyDate NVARCHAR(50),
+	PRIMARY KEY (Id)
+);
+
+CREATE TABLE IF NOT EXISTS Mapping_RoleUser (
+	RoleId NVARCHAR(50) NOT NULL,
+	UserId NVARCHAR(50) NOT NULL,
+	PRIMARY KEY (RoleId, UserId)
+);
+
+CREATE TABLE IF NOT EXISTS Master_Printer (
+	Id NVARCHAR(50) NOT NULL,
+	Name NVARCHAR(255),
+	Status NVARCHAR(50),
+	CreateBy NVARCHAR(100),
+	CreateDate DATETIME,
+	ModifyBy NVARCHAR(100),
+	ModifyDate DATETIME,
+	PRIMARY KEY (Id)
+);
+
+CREATE TABLE IF NOT EXISTS Log_Print (
+	Id NVARCHAR(50) NOT NULL,
+	VINNo NVARCHAR(50),
+	PrinterName NVARCHAR(255),
+	PrintBy NVARCHAR(100),
+	PrintDate DATETIME,
+	Remark NVARCHAR(1000),
+	PRIMARY KEY (Id)
+);
+
+CREATE TABLE IF NOT EXISTS Master_VC (
+	Id NVARCHAR(50) NOT NULL,
+	VCNO NVARCHAR(50),
+	Status NVARCHAR(50),
+	CreateDate DATETIME,
+	PRIMARY KEY (Id)
+);
+
+CREATE TABLE IF NOT EXISTS Master_VINNO (
+	Id NVARCHAR(50) NOT NULL,
+	VINNO NVARCHAR(50),
+	VCId NVARCHAR(50),
+	StickerRef NVARCHAR(100),
+	StorageMethod NVARCHAR(100),
+	PrintCount INT,
+	Status NVARCHAR(50),
+	PRIMARY KEY (Id)
+);
+
+CREATE TABLE IF NOT EXISTS Sys_Config (
+	Id NVARCHAR(50) NOT NULL,
+	Value NVARCHAR(1000),
+	Description NVARCHAR(1000),
+	IsSystem BIT,
+	PRIMARY KEY (Id)
+);
+
+CREATE TABLE IF NOT EXISTS Sys_FileAttach (
+	ID NVARCHAR(50) NOT NULL,
+	RefId NVARCHAR(50),
+	FileName NVARCHAR(255),
+	FileDescription NVARCHAR(1000),
+	FileData LONGTEXT,
+	IsTemp BIT,
+	Status NVARCHAR(50),
+	CreateBy NVARCHAR(100),
+	CreateDate DATETIME,
+	ModifyBy NVARCHAR(100),
+	ModifyDate DATETIME,
+	PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS EcoSticker (
+	Id NVARCHAR(50) NOT NULL,
+	VINNO NVARCHAR(50),
+	VCId NVARCHAR(50),
+	CarId NVARCHAR(50),
+	Brand NVARCHAR(100),
+	Model NVARCHAR(100),
+	Grade NVARCHAR(100),
+	CompanyInfo NVARCHAR(1000),
+	Privatekey NVARCHAR(1000),
+	Img_Picture NVARCHAR(1000),
+	Img_Thumnail NVARCHAR(1000),
+	Stk_Picture NVARCHAR(1000),
+	Stk_Pdf NVARCHAR(1000),
+	Status NVARCHAR(50),
+	CreateBy NVARCHAR(100),
+	CreateDate DATETIME,
+	ModifyBy NVARCHAR(100),
+	ModifyDate DATETIME,
+	PRIMARY KEY (Id)
+);
