@@ -333,7 +333,7 @@ namespace ICON.Database
 			
 		/// <summary>
 		/// Gives the insert with inline literals made by ToDataTypeSQL and runs nothing; a flagged
-		/// string that is null makes ToString throw.
+		/// string that is null is written as NULL.
 		/// </summary>
 		public string CommandInsert()
 		{
@@ -346,7 +346,7 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "CreateBy";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.CreateBy.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.CreateBy?.ToString());}
 			if (Master_User.EditCreateDate)
 			{
 				if (value1 != "") { value1 += ","; }
@@ -358,13 +358,13 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "Id";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Id.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Id?.ToString());}
 			if (Master_User.EditMidifyBy)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "MidifyBy";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.MidifyBy.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.MidifyBy?.ToString());}
 			if (Master_User.EditModifyDate)
 			{
 				if (value1 != "") { value1 += ","; }
@@ -376,38 +376,38 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "Name";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Name.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Name?.ToString());}
 			if (Master_User.EditPassword)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Password";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Password.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Password?.ToString());}
 			if (Master_User.EditStatus)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Status";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Status.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Status?.ToString());}
 			if (Master_User.EditTel)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Tel";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Tel.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Tel?.ToString());}
 			if (Master_User.EditUsername)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Username";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Username.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Username?.ToString());}
 			cmd = cmd + value1 + ") Values(" + value2 + ")";
 			return cmd;
 		}
 		
 		/// <summary>
 		/// Only the flagged columns appear in SET; the row is found by the current Id, and when no
-		/// flag is set the SET clause is left empty.
+		/// flag is set the SET clause writes Id back onto itself.
 		/// </summary>
 		public void Update(Connection con)
 		{
@@ -424,8 +424,8 @@ namespace ICON.Database
 				if (value != "") { value += ","; }
 				value += "CreateDate=@CreateDate";
 				pc.AddWithValue("@CreateDate", Master_User.CreateDate); }
-			// @Id is added in every case so that the WHERE clause can bind it; Id itself is never
-			// written by this update.
+			// @Id is added in every case so that the WHERE clause can bind it; Id itself is only
+			// written back onto itself, when no other column is flagged.
 			pc.AddWithValue("@Id", Master_User.Id);
 			if (Master_User.EditMidifyBy)
 			{
@@ -462,6 +462,7 @@ namespace ICON.Database
 				if (value != "") { value += ","; }
 				value += "Username=@Username";
 				pc.AddWithValue("@Username", Master_User.Username); }
+			if (value == "") { value = "Id=@Id"; }
 			cmd = cmd + value;
 			cmd += " where Id=@Id";
 			con.ExecuteCommand(cmd, pc);

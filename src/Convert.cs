@@ -9,10 +9,13 @@ namespace ICON.Utilities
 	public static class Convert
 	{
 		/// <summary>
-		/// dataType is the column's type name; value is the field's ToString() in the current culture.
+		/// dataType is the column's type name; value is the field's ToString() in the current culture,
+		/// or null for a field that holds null, which gives NULL.
 		/// </summary>
 		public static string ToDataTypeSQL(string dataType, string value)
 		{
+			if (value == null)
+				return "NULL";
 			switch (dataType)
 			{
 				case "nvarchar":

@@ -765,8 +765,8 @@ namespace ICON.Database
 
 		/// <summary>
 		/// Returns the same INSERT as Insert, but with values written into the SQL text by
-		/// ToDataTypeSQL instead of as parameters. It does not run the command. Every flagged
-		/// string property must be non-null, because ToString is called on it.
+		/// ToDataTypeSQL instead of as parameters. It does not run the command. A flagged string
+		/// property that holds null is written as NULL.
 		/// </summary>
 		public string CommandInsert()
 		{
@@ -781,7 +781,7 @@ namespace ICON.Database
 				if (valuesparam != "") valuesparam += ",";
 				// The first argument names the SQL type that ToDataTypeSQL formats the text for.
 				// Here it is nvarchar for strings.
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Brand.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Brand?.ToString());
 			}
 
 			if (this.EcoSticker.EditCarId)
@@ -789,7 +789,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "CarId";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CarId.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CarId?.ToString());
 			}
 
 			if (this.EcoSticker.EditCompanyInfo)
@@ -797,7 +797,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "CompanyInfo";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CompanyInfo.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CompanyInfo?.ToString());
 			}
 
 			if (this.EcoSticker.EditCreateBy)
@@ -805,7 +805,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "CreateBy";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CreateBy.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CreateBy?.ToString());
 			}
 
 			if (this.EcoSticker.EditCreateDate)
@@ -824,7 +824,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Grade";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Grade.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Grade?.ToString());
 			}
 
 			if (this.EcoSticker.EditId)
@@ -832,7 +832,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Id";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Id.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Id?.ToString());
 			}
 
 			if (this.EcoSticker.EditImg_Picture)
@@ -840,7 +840,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Img_Picture";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Picture.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Picture?.ToString());
 			}
 
 			if (this.EcoSticker.EditImg_Thumnail)
@@ -848,7 +848,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Img_Thumnail";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Thumnail.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Thumnail?.ToString());
 			}
 
 			if (this.EcoSticker.EditModel)
@@ -856,7 +856,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Model";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Model.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Model?.ToString());
 			}
 
 			if (this.EcoSticker.EditModifyBy)
@@ -864,7 +864,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "ModifyBy";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.ModifyBy.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.ModifyBy?.ToString());
 			}
 
 			if (this.EcoSticker.EditModifyDate)
@@ -880,7 +880,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Privatekey";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Privatekey.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Privatekey?.ToString());
 			}
 
 			if (this.EcoSticker.EditStatus)
@@ -888,7 +888,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Status";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Status.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Status?.ToString());
 			}
 
 			if (this.EcoSticker.EditStk_Pdf)
@@ -896,7 +896,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Stk_Pdf";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Pdf.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Pdf?.ToString());
 			}
 
 			if (this.EcoSticker.EditStk_Picture)
@@ -904,7 +904,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Stk_Picture";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Picture.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Picture?.ToString());
 			}
 
 			if (this.EcoSticker.EditVCId)
@@ -912,7 +912,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "VCId";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VCId.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VCId?.ToString());
 			}
 
 			if (this.EcoSticker.EditVINNO)
@@ -920,7 +920,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "VINNO";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VINNO.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VINNO?.ToString());
 			}
 
 			string ret = "";
@@ -976,8 +976,9 @@ namespace ICON.Database
 				pc.AddWithValue("@Grade", this.EcoSticker.Grade);
 			}
 
-			// Id is always bound as the WHERE key, whether or not EditId is set. It is never
-			// placed in the SET list, so this method cannot change a row's Id. Changing Id on the
+			// Id is always bound as the WHERE key, whether or not EditId is set. It enters the SET
+			// list only as Id=@Id when nothing else is flagged, so this method cannot change a
+			// row's Id. Changing Id on the
 			// object makes Update target a different row.
 			pc.AddWithValue("@Id", this.EcoSticker.Id); //key
 
@@ -1060,6 +1061,7 @@ namespace ICON.Database
 
 			// The SET list is joined with commas in flag order. The key condition is appended
 			// last.
+			if (fields == "") fields = "Id=@Id";
 			cmd += fields;
 			cmd += " where Id=@Id";
 			con.ExecuteCommand(cmd, pc);

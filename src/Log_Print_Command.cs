@@ -180,8 +180,8 @@ namespace ICON.Database
         }
         /// <summary>
         /// Builds the same INSERT as Insert, but writes each value into the text as a literal
-        /// through ToDataTypeSQL instead of using parameters. Every field whose flag is set must be
-        /// non-null, because ToString is called on it.
+        /// through ToDataTypeSQL instead of using parameters. A flagged field that holds null is
+        /// written as NULL.
         /// </summary>
         public string CommandInsert()
         {
@@ -196,7 +196,7 @@ namespace ICON.Database
                 strfields += "Id";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.Id.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.Id?.ToString());
             }
             if (Log_Print.EditPrintBy)
             {
@@ -205,7 +205,7 @@ namespace ICON.Database
                 strfields += "PrintBy";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.PrintBy.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.PrintBy?.ToString());
             }
             if (Log_Print.EditPrintDate)
             {
@@ -225,7 +225,7 @@ namespace ICON.Database
                 strfields += "PrinterName";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.PrinterName.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.PrinterName?.ToString());
             }
             if (Log_Print.EditRemark)
             {
@@ -234,7 +234,7 @@ namespace ICON.Database
                 strfields += "Remark";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.Remark.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.Remark?.ToString());
             }
             if (Log_Print.EditVINNo)
             {
@@ -243,7 +243,7 @@ namespace ICON.Database
                 strfields += "VINNo";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.VINNo.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.VINNo?.ToString());
             }
 
             string StrReturn = "";
@@ -251,8 +251,8 @@ namespace ICON.Database
             return StrReturn;
         }
         /// <summary>
-        /// Sets only the flagged fields and picks the row by Id. Id is never in the SET list, so
-        /// this cannot change a key.
+        /// Sets only the flagged fields and picks the row by Id. Id is in the SET list only as
+        /// Id=@Id when nothing else is flagged, so this cannot change a key.
         /// </summary>
         public void Update(Connection con)
         {
@@ -296,6 +296,8 @@ namespace ICON.Database
                 strset += "VINNo=@VINNo";
                 Params.AddWithValue("@VINNo", Log_Print.VINNo);
             }
+            if (strset == "")
+                strset = "Id=@Id";
             str += strset;
             str += " where Id=@Id";
             con.ExecuteCommand(str, Params);

@@ -157,8 +157,7 @@ namespace ICON.Database
             con.ExecuteCommand(str, Params);
         }
         /// <summary>
-        /// Writes the values as literals. A flagged id must be non-null, because ToString is called
-        /// on it.
+        /// Writes the values as literals. A flagged id that holds null is written as NULL.
         /// </summary>
         public string CommandInsert()
         {
@@ -173,7 +172,7 @@ namespace ICON.Database
                 strfields += "RoleId";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Mapping_RoleUser.RoleId.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Mapping_RoleUser.RoleId?.ToString());
             }
 			if (Mapping_RoleUser.EditUserId)
             {
@@ -182,7 +181,7 @@ namespace ICON.Database
                 strfields += "UserId";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Mapping_RoleUser.UserId.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Mapping_RoleUser.UserId?.ToString());
             }
            
             string StrReturn="";
@@ -190,13 +189,14 @@ namespace ICON.Database
             return StrReturn;
         }
         /// <summary>
-        /// Both key values are added as parameters. The SET list is never filled here.
+        /// Both key values are added as parameters. The table holds only the two keys, so the SET
+        /// list writes them back onto themselves and the row stays as it is.
         /// </summary>
         public void Update(Connection con)
         {
             ParameterCollection Params = new ParameterCollection();
             string str = "UPDATE Mapping_RoleUser SET ";
-            string strset = "";
+            string strset = "RoleId=@RoleId,UserId=@UserId";
             Params.AddWithValue("@RoleId", Mapping_RoleUser.RoleId);
             Params.AddWithValue("@UserId", Mapping_RoleUser.UserId);
             str += strset;

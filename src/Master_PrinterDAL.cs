@@ -312,8 +312,7 @@ namespace ICON.Database
             con.ExecuteCommand(str, Params);
         }
         /// <summary>
-        /// Literal-SQL form of Insert. Each flagged string field must be non-null, because ToString
-        /// is called on it.
+        /// Literal-SQL form of Insert. A flagged string field that holds null is written as NULL.
         /// </summary>
         public string CommandInsert()
         {
@@ -328,7 +327,7 @@ namespace ICON.Database
                 strfields += "CreateBy";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.CreateBy.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.CreateBy?.ToString());
             }
 			if (Master_Printer.EditCreateDate)
             {
@@ -348,7 +347,7 @@ namespace ICON.Database
                 strfields += "Id";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Id.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Id?.ToString());
             }
 			if (Master_Printer.EditModifyBy)
             {
@@ -357,7 +356,7 @@ namespace ICON.Database
                 strfields += "ModifyBy";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.ModifyBy.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.ModifyBy?.ToString());
             }
 			if (Master_Printer.EditModifyDate)
             {
@@ -375,7 +374,7 @@ namespace ICON.Database
                 strfields += "Name";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Name.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Name?.ToString());
             }
 			if (Master_Printer.EditStatus)
             {
@@ -384,7 +383,7 @@ namespace ICON.Database
                 strfields += "Status";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Status.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Status?.ToString());
             }
            
             string StrReturn="";
@@ -392,7 +391,8 @@ namespace ICON.Database
             return StrReturn;
         }
         /// <summary>
-        /// Updates the flagged fields of the row whose Id matches. Id is never written in SET.
+        /// Updates the flagged fields of the row whose Id matches. Id is written in SET only onto
+        /// itself, when no other field is flagged.
         /// </summary>
         public void Update(Connection con)
         {
@@ -443,6 +443,8 @@ namespace ICON.Database
                 strset += "Status=@Status";
                 Params.AddWithValue("@Status", Master_Printer.Status);
             }
+            if (strset == "")
+                strset = "Id=@Id";
             str += strset;
             str += " where Id=@Id";
             con.ExecuteCommand(str, Params);

@@ -179,8 +179,8 @@ namespace ICON.Database
 			
 		/// <summary>
 		/// Returns the same insert as text, with each value turned into a literal by ToDataTypeSQL
-		/// instead of being passed as a parameter; a flagged string field that is null throws on
-		/// ToString.
+		/// instead of being passed as a parameter; a flagged string field that is null is written as
+		/// NULL.
 		/// </summary>
 		public string CommandInsert()
 		{
@@ -193,13 +193,13 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "Code";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Code.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Code?.ToString());}
 			if (Master_Role.EditCreateBy)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "CreateBy";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.CreateBy.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.CreateBy?.ToString());}
 			if (Master_Role.EditCreateDate)
 			{
 				if (value1 != "") { value1 += ","; }
@@ -211,13 +211,13 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "Id";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Id.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Id?.ToString());}
 			if (Master_Role.EditModifyBy)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "ModifyBy";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.ModifyBy.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.ModifyBy?.ToString());}
 			if (Master_Role.EditModifyDate)
 			{
 				if (value1 != "") { value1 += ","; }
@@ -225,19 +225,19 @@ namespace ICON.Database
 				if (value2 != "") { value2 += ","; }
 				// ModifyDate is formatted here as "date", while CreateDate is formatted as
 				// "datetime".
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("date", Master_Role.ModifyDate.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("date", Master_Role.ModifyDate?.ToString());}
 			if (Master_Role.EditName)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Name";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Name.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Name?.ToString());}
 			if (Master_Role.EditStatus)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Status";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Status.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Status?.ToString());}
 			cmd = cmd + value1 + ") Values(" + value2 + ")";
 			return cmd;
 		}
@@ -263,8 +263,8 @@ namespace ICON.Database
 				value += "CreateDate=@CreateDate";
 				pc.AddWithValue("@CreateDate", Master_Role.CreateDate); }
 			// @Id is always added, whether or not EditId is set, because the WHERE clause needs
-			// it; when EditId is set the Id column is not written, since no Id= entry is ever
-			// placed in the SET list.
+			// it; the Id column is only written back onto itself, as the SET list's Id=@Id when
+			// no other column is flagged.
 			pc.AddWithValue("@Id", Master_Role.Id);
 			if (Master_Role.EditModifyBy)
 			{
@@ -286,6 +286,7 @@ namespace ICON.Database
 				if (value != "") { value += ","; }
 				value += "Status=@Status";
 				pc.AddWithValue("@Status", Master_Role.Status); }
+			if (value == "") { value = "Id=@Id"; }
 			cmd = cmd + value;
 			cmd += " where Id=@Id";
 			con.ExecuteCommand(cmd, pc);

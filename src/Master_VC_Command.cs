@@ -172,9 +172,8 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                // ToString is called on the string property, so a flagged property holding null
-                // throws NullReferenceException here.
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.Id.ToString()));
+                // A flagged property holding null is written as NULL.
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.Id?.ToString()));
             }
             if (this.Master_VC.EditStatus) {
                 if ((varCollumn != "")) {
@@ -184,7 +183,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.Status.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.Status?.ToString()));
             }
             if (this.Master_VC.EditVCNO) {
                 if ((varCollumn != "")) {
@@ -194,7 +193,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.VCNO.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.VCNO?.ToString()));
             }
             string varSQLInsert = "";
             varSQLInsert = (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
@@ -226,6 +225,9 @@ namespace ICON.Database {
                 }
                 varParameter = (varParameter + "VCNO=@VCNO");
                 param.AddWithValue("@VCNO", this.Master_VC.VCNO);
+            }
+            if ((varParameter == "")) {
+                varParameter = "Id=@Id";
             }
             varSQL = (varSQL + (varParameter + " where Id=@Id"));
             con.ExecuteCommand(varSQL, param);

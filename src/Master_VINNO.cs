@@ -360,7 +360,7 @@ namespace ICON.Database {
                 }
                 // The type names passed here ("nvarchar", "int") choose how ToDataTypeSQL formats
                 // each literal, so they must match the column types.
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.Id.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.Id?.ToString()));
             }
             if (this.Master_VINNO.EditPrintCount) {
                 if ((varCollumn != "")) {
@@ -381,7 +381,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.Status.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.Status?.ToString()));
             }
             if (this.Master_VINNO.EditStickerRef) {
                 if ((varCollumn != "")) {
@@ -391,9 +391,8 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                // A flagged string property that holds null throws NullReferenceException on
-                // ToString.
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.StickerRef.ToString()));
+                // A flagged string property that holds null is written as NULL.
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.StickerRef?.ToString()));
             }
             if (this.Master_VINNO.EditStorageMethod) {
                 if ((varCollumn != "")) {
@@ -403,7 +402,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.StorageMethod.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.StorageMethod?.ToString()));
             }
             if (this.Master_VINNO.EditVCId) {
                 if ((varCollumn != "")) {
@@ -413,7 +412,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.VCId.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.VCId?.ToString()));
             }
             if (this.Master_VINNO.EditVINNO) {
                 if ((varCollumn != "")) {
@@ -423,7 +422,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.VINNO.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.VINNO?.ToString()));
             }
             string varSQLInsert = "";
             varSQLInsert = (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
@@ -481,6 +480,9 @@ namespace ICON.Database {
             }
             // Example: with EditStatus and EditVCId set, this builds "UPDATE Master_VINNO SET
             // Status=@Status,VCId=@VCId where Id=@Id".
+            if ((varParameter == "")) {
+                varParameter = "Id=@Id";
+            }
             varSQL = (varSQL + (varParameter + " where Id=@Id"));
             con.ExecuteCommand(varSQL, param);
         }

@@ -237,7 +237,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Description.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Description?.ToString()));
             }
             if (this.Sys_Config.EditId) {
                 if ((varCollumn != "")) {
@@ -247,7 +247,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Id.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Id?.ToString()));
             }
             if (this.Sys_Config.EditIsSystem) {
                 if ((varCollumn != "")) {
@@ -269,8 +269,8 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                // A flagged Value holding null throws NullReferenceException on ToString.
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Value.ToString()));
+                // A flagged Value holding null is written as NULL.
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Value?.ToString()));
             }
             string varSQLInsert = "";
             varSQLInsert = (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
@@ -307,6 +307,9 @@ namespace ICON.Database {
             }
             // Example: with EditIsSystem and EditValue set, this builds "UPDATE Sys_Config SET
             // IsSystem=@IsSystem,Value=@Value where Id=@Id".
+            if ((varParameter == "")) {
+                varParameter = "Id=@Id";
+            }
             varSQL = (varSQL + (varParameter + " where Id=@Id"));
             con.ExecuteCommand(varSQL, param);
         }

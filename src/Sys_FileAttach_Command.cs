@@ -360,8 +360,7 @@ namespace ICON.Database
             string colname = "";
             string colvalue = "";
 
-            // Every flagged string field must be non-null here, because ToString is called on it
-            // before conversion.
+            // A flagged string field that holds null is written as NULL.
             if (this.Sys_FileAttach.EditCreateBy == true)
             {
                 if (colname != "") { colname = colname + ","; }
@@ -369,7 +368,7 @@ namespace ICON.Database
                 if (colvalue != "") { colvalue = colvalue + ","; }                
                 // The type name tells ToDataTypeSQL how to render the value as a literal. These
                 // names must match the column types used in the table.
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.CreateBy.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.CreateBy?.ToString());
             }
 
             if (this.Sys_FileAttach.EditCreateDate == true)
@@ -387,7 +386,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "FileData";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("text", this.Sys_FileAttach.FileData.ToString());                
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("text", this.Sys_FileAttach.FileData?.ToString());                
             }
 
             if (this.Sys_FileAttach.EditFileDescription == true)
@@ -395,7 +394,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "FileDescription";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.FileDescription.ToString());                
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.FileDescription?.ToString());                
             }
 
             if (this.Sys_FileAttach.EditFileName == true)
@@ -403,7 +402,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "FileName";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.FileName.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.FileName?.ToString());
             }
 
             if (this.Sys_FileAttach.EditID == true)
@@ -411,7 +410,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "ID";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.ID.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.ID?.ToString());
             }
 
             if (this.Sys_FileAttach.EditIsTemp == true)
@@ -429,7 +428,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "ModifyBy";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.ModifyBy.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.ModifyBy?.ToString());
                 
             }
 
@@ -447,7 +446,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "RefId";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.RefId.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.RefId?.ToString());
             }
 
             if (this.Sys_FileAttach.EditStatus == true)
@@ -455,7 +454,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "Status";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.Status.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.Status?.ToString());
             }
 
             string sqlCommandText = "";
@@ -466,7 +465,7 @@ namespace ICON.Database
 
         /// <summary>
         /// Updates the row whose key is the object's current ID, setting only the flagged fields.
-        /// At least one field other than ID must be flagged, or the SET list comes out empty.
+        /// When no field other than ID is flagged, the SET list writes ID back onto itself.
         /// </summary>
         public void Update(Connection con)
         {
@@ -512,7 +511,7 @@ namespace ICON.Database
             }
             
             // @ID is always added, whatever EditID says, because the WHERE clause needs it. ID is
-            // never put in the SET list, so this method cannot change a record's key.
+            // put in the SET list only as ID=@ID, so this method cannot change a record's key.
             p.AddWithValue("@ID", this.Sys_FileAttach.ID);                
 
             if (this.Sys_FileAttach.EditIsTemp == true)
@@ -552,6 +551,7 @@ namespace ICON.Database
 
             // Example: with FileName and Status flagged, the result is UPDATE Sys_FileAttach SET
             // FileName=@FileName,Status=@Status where ID=@ID.
+            if (colname == "") { colname = "ID=@ID"; }
             sqlCommand = sqlCommand + colname;
             sqlCommand += " where ID=@ID";
             

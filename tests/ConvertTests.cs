@@ -23,6 +23,17 @@ namespace ICON.Tests
 				Db.Con.ExecuteCommand(vin.ExecCommand.CommandInsert(), new ParameterCollection());
 				Db.SameFields(vin, new Master_VINNO(Db.Con, vin.Id));
 				vin.ExecCommand.Delete(Db.Con);
+
+				// a property set to null goes in as NULL
+				vin.StickerRef = null;
+				Db.Con.ExecuteCommand(vin.ExecCommand.CommandInsert(), new ParameterCollection());
+				Db.SameFields(vin, new Master_VINNO(Db.Con, vin.Id));
+				vin.ExecCommand.Delete(Db.Con);
+
+				Master_VC vc = new Master_VC { Id = Db.NewId(), VCNO = "VC-001", Status = null, CreateDate = Db.Date1 };
+				Db.Con.ExecuteCommand(vc.ExecCommand.CommandInsert(), new ParameterCollection());
+				Db.SameFields(vc, new Master_VC(Db.Con, vc.Id));
+				vc.ExecCommand.Delete(Db.Con);
 			}
 			finally
 			{

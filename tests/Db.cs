@@ -22,12 +22,15 @@ namespace ICON.Tests
 
 		/// <summary>
 		/// Inserts rec and finds every field on load; updates the row through a record that holds
-		/// only its key and one changed field, and finds that change with the other columns as
-		/// stored; deletes it and finds the row gone.
+		/// only its key and finds it unchanged; updates it through a record that holds only its key
+		/// and one changed field, and finds that change with the other columns as stored; deletes
+		/// it and finds the row gone.
 		/// </summary>
 		public static void InsertLoadUpdateDelete<T>(T rec, Func<T> load, Func<T> keyOnly, Action<T> change) where T : new()
 		{
 			((dynamic)rec).ExecCommand.Insert(Con);
+			SameFields(rec, load());
+			((dynamic)keyOnly()).ExecCommand.Update(Con);
 			SameFields(rec, load());
 
 			T changed = keyOnly();

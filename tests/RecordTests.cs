@@ -25,6 +25,8 @@ namespace ICON.Tests
 			Mapping_RoleUser rec = new Mapping_RoleUser { RoleId = Db.NewId(), UserId = Db.NewId() };
 			rec.ExecCommand.Insert(Db.Con);
 			Db.SameFields(rec, new Mapping_RoleUser(Db.Con, rec.RoleId, rec.UserId));
+			new Mapping_RoleUser(Db.Con, rec.RoleId, rec.UserId).ExecCommand.Update(Db.Con);
+			Db.SameFields(rec, new Mapping_RoleUser(Db.Con, rec.RoleId, rec.UserId));
 			rec.ExecCommand.Delete(Db.Con);
 			Assert.False(new Mapping_RoleUser(Db.Con, rec.RoleId, rec.UserId).EditRoleId);
 		}
