@@ -978,8 +978,7 @@ namespace ICON.Database
 
 			// Id is always bound as the WHERE key, whether or not EditId is set. It enters the SET
 			// list only as Id=@Id when nothing else is flagged, so this method cannot change a
-			// row's Id. Changing Id on the
-			// object makes Update target a different row.
+			// row's Id. Changing Id on the object makes Update target a different row.
 			pc.AddWithValue("@Id", this.EcoSticker.Id); //key
 
 			if (this.EcoSticker.EditImg_Picture)
