@@ -1,5 +1,4 @@
 using ICON.Provider;
-using ICON.Utilities;
 using System;
 using System.Xml.Serialization;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using ICON.Provider;
-using ICON.Utilities;
 
 namespace ICON.Database
 {

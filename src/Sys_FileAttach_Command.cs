@@ -1,10 +1,7 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 
 using ICON.Provider;
-using ICON.Utilities;
-using Convert = System.Convert;
 
 
 
