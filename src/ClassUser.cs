@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Xml.Serialization;
-using System.Text;
 using ICON.Provider;
 
 namespace ICON.Database
@@ -252,7 +251,6 @@ namespace ICON.Database
 		/// </summary>
 		public void Insert(Connection con)
 		{
-			StringBuilder cmdsql = new StringBuilder();
 			string cmd = "INSERT INTO Master_User (";
 			string value1 = "";
 			string value2 = "";
@@ -337,7 +335,6 @@ namespace ICON.Database
 		/// </summary>
 		public string CommandInsert()
 		{
-			StringBuilder cmdsql = new StringBuilder();
 			string cmd = "INSERT INTO Master_User (";
 			string value1 = "";
 			string value2 = "";

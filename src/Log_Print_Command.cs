@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Data;
 using System.Xml.Serialization;
 using ICON.Provider;
@@ -108,7 +107,6 @@ namespace ICON.Database
         }
         public void Insert(Connection con)
         {
-            StringBuilder strbil = new StringBuilder();
             string str = "INSERT INTO Log_Print (";
             string strfields = "";
             string strvalues = "";
@@ -185,7 +183,6 @@ namespace ICON.Database
         /// </summary>
         public string CommandInsert()
         {
-            StringBuilder strbil = new StringBuilder();
             string str = "INSERT INTO Log_Print (";
             string strfields = "";
             string strvalues = "";

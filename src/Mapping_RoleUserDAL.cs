@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Data;
 using System.Xml.Serialization;
 using ICON.Provider;
@@ -128,7 +127,6 @@ namespace ICON.Database
         /// </summary>
         public void Insert(Connection con)
         {
-            StringBuilder strbil = new StringBuilder();
             string str = "INSERT INTO Mapping_RoleUser (";
             string strfields = "";
             string strvalues = "";
@@ -161,7 +159,6 @@ namespace ICON.Database
         /// </summary>
         public string CommandInsert()
         {
-            StringBuilder strbil = new StringBuilder();
             string str = "INSERT INTO Mapping_RoleUser (";
             string strfields = "";
             string strvalues = "";

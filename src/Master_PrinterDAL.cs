@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Data;
 using System.Xml.Serialization;
 using ICON.Provider;
@@ -233,7 +232,6 @@ namespace ICON.Database
         }
         public void Insert(Connection con)
         {
-            StringBuilder strbil = new StringBuilder();
             string str = "INSERT INTO Master_Printer (";
             string strfields = "";
             string strvalues = "";
@@ -316,7 +314,6 @@ namespace ICON.Database
         /// </summary>
         public string CommandInsert()
         {
-            StringBuilder strbil = new StringBuilder();
             string str = "INSERT INTO Master_Printer (";
             string strfields = "";
             string strvalues = "";

@@ -1,7 +1,6 @@
 namespace ICON.Database {
     using System;
     using System.Data;
-    using System.Text;
     using System.Xml.Serialization;
     using ICON.Provider;
     
@@ -86,7 +85,6 @@ namespace ICON.Database {
         }
         
         public void Insert(Connection con) {
-            StringBuilder varStrBuilder = new StringBuilder();
             string varSQL = "INSERT INTO Master_VC (";
             string varCollumn = "";
             string varParameter = "";
@@ -148,7 +146,6 @@ namespace ICON.Database {
         /// ToDataTypeSQL instead of bound parameters. It returns the text without running it.
         /// </summary>
         public string CommandInsert() {
-            StringBuilder varStrBuilder = new StringBuilder();
             string varSQL = "INSERT INTO Master_VC (";
             string varCollumn = "";
             string varParameter = "";

@@ -1,7 +1,6 @@
 namespace ICON.Database {
     using System;
     using System.Data;
-    using System.Text;
     using System.Xml.Serialization;
     using ICON.Provider;
     
@@ -252,7 +251,6 @@ namespace ICON.Database {
         
         /// <summary>Insert Command</summary>
         public void Insert(Connection con) {
-            StringBuilder varStrBuilder = new StringBuilder();
             string varSQL = "INSERT INTO Master_VINNO (";
             string varCollumn = "";
             string varParameter = "";
@@ -346,7 +344,6 @@ namespace ICON.Database {
         
         /// <summary>Insert Command String</summary>
         public string CommandInsert() {
-            StringBuilder varStrBuilder = new StringBuilder();
             string varSQL = "INSERT INTO Master_VINNO (";
             string varCollumn = "";
             string varParameter = "";

@@ -1,7 +1,6 @@
 namespace ICON.Database {
     using System;
     using System.Data;
-    using System.Text;
     using System.Xml.Serialization;
     using ICON.Provider;
     
@@ -167,7 +166,6 @@ namespace ICON.Database {
         
         /// <summary>Insert Command</summary>
         public void Insert(Connection con) {
-            StringBuilder varStrBuilder = new StringBuilder();
             string varSQL = "INSERT INTO Sys_Config (";
             string varCollumn = "";
             string varParameter = "";
@@ -225,7 +223,6 @@ namespace ICON.Database {
         
         /// <summary>Insert Command String</summary>
         public string CommandInsert() {
-            StringBuilder varStrBuilder = new StringBuilder();
             string varSQL = "INSERT INTO Sys_Config (";
             string varCollumn = "";
             string varParameter = "";
