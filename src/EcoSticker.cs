@@ -573,11 +573,10 @@ namespace ICON.Database
 		/// </summary>
 		public void Load(Connection con, string varid)
 		{
-			System.Data.DataTable dt = new System.Data.DataTable();
 			ParameterCollection pc = new ParameterCollection();
 
 			pc.AddWithValue("@Id", varid);
-			dt = con.ExecuteQuery(" SELECT * FROM EcoSticker where  1 = 1 And Id=@Id", pc);
+			System.Data.DataTable dt = con.ExecuteQuery(" SELECT * FROM EcoSticker where  1 = 1 And Id=@Id", pc);
 			// The parameters are no longer needed once the table has been returned.
 			pc.Dispose();
 
@@ -922,9 +921,7 @@ namespace ICON.Database
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VINNO?.ToString());
 			}
 
-			string ret = "";
-			ret = fields + values + ") Values(" + valuesparam + ")";
-			return ret;
+			return fields + values + ") Values(" + valuesparam + ")";
 		}
 
 		public void Update(Connection con)

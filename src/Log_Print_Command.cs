@@ -94,11 +94,10 @@ namespace ICON.Database
         /// </summary>
         public void Load(Connection con, string varid)
         {
-            DataTable dtb = new DataTable();
             ParameterCollection Params = new ParameterCollection();
             Params.AddWithValue("@Id", varid);
             // With 1 = 1 first, every real condition can begin with And.
-            dtb = con.ExecuteQuery(" SELECT * FROM Log_Print where  1 = 1 And Id=@Id", Params);
+            DataTable dtb = con.ExecuteQuery(" SELECT * FROM Log_Print where  1 = 1 And Id=@Id", Params);
             Params.Dispose();
             if (dtb.Rows.Count > 0)
             {
@@ -243,9 +242,7 @@ namespace ICON.Database
                 strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.VINNo?.ToString());
             }
 
-            string StrReturn = "";
-            StrReturn = str + strfields + ") Values(" + strvalues + ")";
-            return StrReturn;
+            return str + strfields + ") Values(" + strvalues + ")";
         }
         /// <summary>
         /// Sets only the flagged fields and picks the row by Id. Id is in the SET list only as

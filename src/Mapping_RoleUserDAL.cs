@@ -110,11 +110,10 @@ namespace ICON.Database
         /// </summary>
         public void Load(Connection con, string varroleid,string varuserid)
         {
-            DataTable dtb = new DataTable();
             ParameterCollection Params = new ParameterCollection();
             Params.AddWithValue("@RoleId", varroleid);
             Params.AddWithValue("@UserId", varuserid);
-            dtb = con.ExecuteQuery(" SELECT * FROM Mapping_RoleUser where  1 = 1 And RoleId=@RoleId And UserId=@UserId", Params);
+            DataTable dtb = con.ExecuteQuery(" SELECT * FROM Mapping_RoleUser where  1 = 1 And RoleId=@RoleId And UserId=@UserId", Params);
             Params.Dispose();
             if (dtb.Rows.Count > 0)
             {
@@ -181,9 +180,7 @@ namespace ICON.Database
                 strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Mapping_RoleUser.UserId?.ToString());
             }
            
-            string StrReturn="";
-            StrReturn = str + strfields + ") Values(" + strvalues + ")";
-            return StrReturn;
+            return str + strfields + ") Values(" + strvalues + ")";
         }
         /// <summary>
         /// Both key values are added as parameters. The table holds only the two keys, so the SET

@@ -220,10 +220,9 @@ namespace ICON.Database
         /// </summary>
         public void Load(Connection con, string varid)
         {
-            DataTable dtb = new DataTable();
             ParameterCollection Params = new ParameterCollection();
             Params.AddWithValue("@Id", varid);
-            dtb = con.ExecuteQuery(" SELECT * FROM Master_Printer where  1 = 1 And Id=@Id", Params);
+            DataTable dtb = con.ExecuteQuery(" SELECT * FROM Master_Printer where  1 = 1 And Id=@Id", Params);
             Params.Dispose();
             if (dtb.Rows.Count > 0)
             {
@@ -383,9 +382,7 @@ namespace ICON.Database
                 strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Status?.ToString());
             }
            
-            string StrReturn="";
-            StrReturn = str + strfields + ") Values(" + strvalues + ")";
-            return StrReturn;
+            return str + strfields + ") Values(" + strvalues + ")";
         }
         /// <summary>
         /// Updates the flagged fields of the row whose Id matches. Id is written in SET only onto

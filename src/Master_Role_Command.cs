@@ -91,10 +91,9 @@ namespace ICON.Database
 		/// </summary>
 		public void Load(Connection con, string varid)
 		{
-			DataTable dt = new DataTable();
 			ParameterCollection pc = new ParameterCollection();
 			pc.AddWithValue("@Id", varid);
-			dt = con.ExecuteQuery(" SELECT * FROM Master_Role where  1 = 1 And Id=@Id", pc);
+			DataTable dt = con.ExecuteQuery(" SELECT * FROM Master_Role where  1 = 1 And Id=@Id", pc);
 			pc.Dispose();
 			
 			if (dt.Rows.Count > 0)

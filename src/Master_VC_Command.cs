@@ -72,10 +72,9 @@ namespace ICON.Database {
         /// exactly as they were.
         /// </summary>
         public void Load(Connection con, string varid) {
-            DataTable dt = new DataTable();
             ParameterCollection param = new ParameterCollection();
             param.AddWithValue("@Id", varid);
-            dt = con.ExecuteQuery(" SELECT * FROM Master_VC where  1 = 1 And Id=@Id", param);
+            DataTable dt = con.ExecuteQuery(" SELECT * FROM Master_VC where  1 = 1 And Id=@Id", param);
             // The parameters are disposed here because the query has already run and the
             // collection is not used again.
             param.Dispose();
@@ -192,9 +191,7 @@ namespace ICON.Database {
                 }
                 varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.VCNO?.ToString()));
             }
-            string varSQLInsert = "";
-            varSQLInsert = (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
-            return varSQLInsert;
+            return (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
         }
         
         public void Update(Connection con) {

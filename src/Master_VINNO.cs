@@ -236,12 +236,11 @@ namespace ICON.Database {
         
         /// <summary>Load Command</summary>
         public void Load(Connection con, string varid) {
-            DataTable dt = new DataTable();
             ParameterCollection param = new ParameterCollection();
             param.AddWithValue("@Id", varid);
             // The "1 = 1" prefix lets further "And" conditions be appended uniformly. The only
             // condition used is the Id match.
-            dt = con.ExecuteQuery(" SELECT * FROM Master_VINNO where  1 = 1 And Id=@Id", param);
+            DataTable dt = con.ExecuteQuery(" SELECT * FROM Master_VINNO where  1 = 1 And Id=@Id", param);
             param.Dispose();
             // Only the first row is mapped, and an empty result leaves the object untouched.
             if ((dt.Rows.Count > 0)) {
@@ -421,9 +420,7 @@ namespace ICON.Database {
                 }
                 varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.VINNO?.ToString()));
             }
-            string varSQLInsert = "";
-            varSQLInsert = (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
-            return varSQLInsert;
+            return (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
         }
         
         /// <summary>Update Command</summary>

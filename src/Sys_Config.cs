@@ -153,11 +153,10 @@ namespace ICON.Database {
         
         /// <summary>Load Command</summary>
         public void Load(Connection con, string varid) {
-            DataTable dt = new DataTable();
             ParameterCollection param = new ParameterCollection();
             param.AddWithValue("@Id", varid);
             // Only the Id filter applies after the "1 = 1" placeholder.
-            dt = con.ExecuteQuery(" SELECT * FROM Sys_Config where  1 = 1 And Id=@Id", param);
+            DataTable dt = con.ExecuteQuery(" SELECT * FROM Sys_Config where  1 = 1 And Id=@Id", param);
             param.Dispose();
             if ((dt.Rows.Count > 0)) {
                 this.Load(dt.Rows[0]);
@@ -269,9 +268,7 @@ namespace ICON.Database {
                 // A flagged Value holding null is written as NULL.
                 varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Value?.ToString()));
             }
-            string varSQLInsert = "";
-            varSQLInsert = (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
-            return varSQLInsert;
+            return (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
         }
         
         /// <summary>Update Command</summary>

@@ -206,13 +206,12 @@ namespace ICON.Database
         /// </summary>
         public void Load(Connection con, string varid)
         {
-            DataTable dt = new DataTable();
             ParameterCollection p = new ParameterCollection();
             p.AddWithValue("@ID", varid);
                         
             // The "1 = 1" term only lets further And conditions be appended. It does not change
             // the result.
-            dt = con.ExecuteQuery(" SELECT * FROM Sys_FileAttach " + "where  1 = 1" +  " And ID=@ID", p);
+            DataTable dt = con.ExecuteQuery(" SELECT * FROM Sys_FileAttach " + "where  1 = 1" +  " And ID=@ID", p);
             p.Dispose();
             // Only the first row is used. ID is expected to pick out one record.
             if (dt.Rows.Count > 0)
@@ -454,10 +453,7 @@ namespace ICON.Database
                 colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.Status?.ToString());
             }
 
-            string sqlCommandText = "";
-            sqlCommandText = sqlCommand + colname + ") Values(" + colvalue + ")";
-
-            return sqlCommandText;
+            return sqlCommand + colname + ") Values(" + colvalue + ")";
         }
 
         /// <summary>
