@@ -342,7 +342,7 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "CreateBy";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.CreateBy?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.CreateBy);}
 			if (Master_User.EditCreateDate)
 			{
 				if (value1 != "") { value1 += ","; }
@@ -354,13 +354,13 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "Id";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Id?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Id);}
 			if (Master_User.EditMidifyBy)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "MidifyBy";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.MidifyBy?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.MidifyBy);}
 			if (Master_User.EditModifyDate)
 			{
 				if (value1 != "") { value1 += ","; }
@@ -372,31 +372,31 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "Name";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Name?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Name);}
 			if (Master_User.EditPassword)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Password";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Password?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Password);}
 			if (Master_User.EditStatus)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Status";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Status?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Status);}
 			if (Master_User.EditTel)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Tel";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Tel?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Tel);}
 			if (Master_User.EditUsername)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Username";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Username?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Username);}
 			cmd = cmd + value1 + ") Values(" + value2 + ")";
 			return cmd;
 		}

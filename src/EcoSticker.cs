@@ -779,7 +779,7 @@ namespace ICON.Database
 				if (valuesparam != "") valuesparam += ",";
 				// The first argument names the SQL type that ToDataTypeSQL formats the text for.
 				// Here it is nvarchar for strings.
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Brand?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Brand);
 			}
 
 			if (this.EcoSticker.EditCarId)
@@ -787,7 +787,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "CarId";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CarId?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CarId);
 			}
 
 			if (this.EcoSticker.EditCompanyInfo)
@@ -795,7 +795,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "CompanyInfo";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CompanyInfo?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CompanyInfo);
 			}
 
 			if (this.EcoSticker.EditCreateBy)
@@ -803,7 +803,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "CreateBy";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CreateBy?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CreateBy);
 			}
 
 			if (this.EcoSticker.EditCreateDate)
@@ -822,7 +822,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Grade";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Grade?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Grade);
 			}
 
 			if (this.EcoSticker.EditId)
@@ -830,7 +830,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Id";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Id?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Id);
 			}
 
 			if (this.EcoSticker.EditImg_Picture)
@@ -838,7 +838,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Img_Picture";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Picture?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Picture);
 			}
 
 			if (this.EcoSticker.EditImg_Thumnail)
@@ -846,7 +846,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Img_Thumnail";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Thumnail?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Thumnail);
 			}
 
 			if (this.EcoSticker.EditModel)
@@ -854,7 +854,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Model";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Model?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Model);
 			}
 
 			if (this.EcoSticker.EditModifyBy)
@@ -862,7 +862,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "ModifyBy";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.ModifyBy?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.ModifyBy);
 			}
 
 			if (this.EcoSticker.EditModifyDate)
@@ -878,7 +878,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Privatekey";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Privatekey?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Privatekey);
 			}
 
 			if (this.EcoSticker.EditStatus)
@@ -886,7 +886,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Status";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Status?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Status);
 			}
 
 			if (this.EcoSticker.EditStk_Pdf)
@@ -894,7 +894,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Stk_Pdf";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Pdf?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Pdf);
 			}
 
 			if (this.EcoSticker.EditStk_Picture)
@@ -902,7 +902,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "Stk_Picture";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Picture?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Picture);
 			}
 
 			if (this.EcoSticker.EditVCId)
@@ -910,7 +910,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "VCId";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VCId?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VCId);
 			}
 
 			if (this.EcoSticker.EditVINNO)
@@ -918,7 +918,7 @@ namespace ICON.Database
 				if (values != "") values += ",";
 				values += "VINNO";
 				if (valuesparam != "") valuesparam += ",";
-				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VINNO?.ToString());
+				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VINNO);
 			}
 
 			return fields + values + ") Values(" + valuesparam + ")";

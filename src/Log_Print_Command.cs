@@ -192,7 +192,7 @@ namespace ICON.Database
                 strfields += "Id";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.Id?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.Id);
             }
             if (Log_Print.EditPrintBy)
             {
@@ -201,7 +201,7 @@ namespace ICON.Database
                 strfields += "PrintBy";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.PrintBy?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.PrintBy);
             }
             if (Log_Print.EditPrintDate)
             {
@@ -221,7 +221,7 @@ namespace ICON.Database
                 strfields += "PrinterName";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.PrinterName?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.PrinterName);
             }
             if (Log_Print.EditRemark)
             {
@@ -230,7 +230,7 @@ namespace ICON.Database
                 strfields += "Remark";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.Remark?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.Remark);
             }
             if (Log_Print.EditVINNo)
             {
@@ -239,7 +239,7 @@ namespace ICON.Database
                 strfields += "VINNo";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.VINNo?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Log_Print.VINNo);
             }
 
             return str + strfields + ") Values(" + strvalues + ")";

@@ -168,7 +168,7 @@ namespace ICON.Database
                 strfields += "RoleId";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Mapping_RoleUser.RoleId?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Mapping_RoleUser.RoleId);
             }
 			if (Mapping_RoleUser.EditUserId)
             {
@@ -177,7 +177,7 @@ namespace ICON.Database
                 strfields += "UserId";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Mapping_RoleUser.UserId?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Mapping_RoleUser.UserId);
             }
            
             return str + strfields + ") Values(" + strvalues + ")";

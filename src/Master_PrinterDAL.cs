@@ -323,7 +323,7 @@ namespace ICON.Database
                 strfields += "CreateBy";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.CreateBy?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.CreateBy);
             }
 			if (Master_Printer.EditCreateDate)
             {
@@ -343,7 +343,7 @@ namespace ICON.Database
                 strfields += "Id";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Id?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Id);
             }
 			if (Master_Printer.EditModifyBy)
             {
@@ -352,7 +352,7 @@ namespace ICON.Database
                 strfields += "ModifyBy";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.ModifyBy?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.ModifyBy);
             }
 			if (Master_Printer.EditModifyDate)
             {
@@ -370,7 +370,7 @@ namespace ICON.Database
                 strfields += "Name";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Name?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Name);
             }
 			if (Master_Printer.EditStatus)
             {
@@ -379,7 +379,7 @@ namespace ICON.Database
                 strfields += "Status";
                 if (strvalues != "")
                     strvalues += ",";
-                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Status?.ToString());
+                strvalues += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Printer.Status);
             }
            
             return str + strfields + ") Values(" + strvalues + ")";

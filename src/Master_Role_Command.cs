@@ -189,13 +189,13 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "Code";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Code?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Code);}
 			if (Master_Role.EditCreateBy)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "CreateBy";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.CreateBy?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.CreateBy);}
 			if (Master_Role.EditCreateDate)
 			{
 				if (value1 != "") { value1 += ","; }
@@ -207,13 +207,13 @@ namespace ICON.Database
 				if (value1 != "") { value1 += ","; }
 				value1 += "Id";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Id?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Id);}
 			if (Master_Role.EditModifyBy)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "ModifyBy";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.ModifyBy?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.ModifyBy);}
 			if (Master_Role.EditModifyDate)
 			{
 				if (value1 != "") { value1 += ","; }
@@ -221,19 +221,19 @@ namespace ICON.Database
 				if (value2 != "") { value2 += ","; }
 				// ModifyDate is formatted here as "date", while CreateDate is formatted as
 				// "datetime".
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("date", Master_Role.ModifyDate?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("date", Master_Role.ModifyDate);}
 			if (Master_Role.EditName)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Name";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Name?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Name);}
 			if (Master_Role.EditStatus)
 			{
 				if (value1 != "") { value1 += ","; }
 				value1 += "Status";
 				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Status?.ToString());}
+				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Status);}
 			cmd = cmd + value1 + ") Values(" + value2 + ")";
 			return cmd;
 		}

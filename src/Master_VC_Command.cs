@@ -169,7 +169,7 @@ namespace ICON.Database {
                     varParameter = (varParameter + ",");
                 }
                 // A flagged property holding null is written as NULL.
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.Id?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.Id));
             }
             if (this.Master_VC.EditStatus) {
                 if ((varCollumn != "")) {
@@ -179,7 +179,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.Status?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.Status));
             }
             if (this.Master_VC.EditVCNO) {
                 if ((varCollumn != "")) {
@@ -189,7 +189,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.VCNO?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VC.VCNO));
             }
             return (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
         }

@@ -356,7 +356,7 @@ namespace ICON.Database {
                 }
                 // The type names passed here ("nvarchar", "int") choose how ToDataTypeSQL formats
                 // each literal, so they must match the column types.
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.Id?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.Id));
             }
             if (this.Master_VINNO.EditPrintCount) {
                 if ((varCollumn != "")) {
@@ -377,7 +377,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.Status?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.Status));
             }
             if (this.Master_VINNO.EditStickerRef) {
                 if ((varCollumn != "")) {
@@ -388,7 +388,7 @@ namespace ICON.Database {
                     varParameter = (varParameter + ",");
                 }
                 // A flagged string property that holds null is written as NULL.
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.StickerRef?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.StickerRef));
             }
             if (this.Master_VINNO.EditStorageMethod) {
                 if ((varCollumn != "")) {
@@ -398,7 +398,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.StorageMethod?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.StorageMethod));
             }
             if (this.Master_VINNO.EditVCId) {
                 if ((varCollumn != "")) {
@@ -408,7 +408,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.VCId?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.VCId));
             }
             if (this.Master_VINNO.EditVINNO) {
                 if ((varCollumn != "")) {
@@ -418,7 +418,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.VINNO?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Master_VINNO.VINNO));
             }
             return (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
         }

@@ -233,7 +233,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Description?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Description));
             }
             if (this.Sys_Config.EditId) {
                 if ((varCollumn != "")) {
@@ -243,7 +243,7 @@ namespace ICON.Database {
                 if ((varParameter != "")) {
                     varParameter = (varParameter + ",");
                 }
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Id?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Id));
             }
             if (this.Sys_Config.EditIsSystem) {
                 if ((varCollumn != "")) {
@@ -266,7 +266,7 @@ namespace ICON.Database {
                     varParameter = (varParameter + ",");
                 }
                 // A flagged Value holding null is written as NULL.
-                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Value?.ToString()));
+                varParameter = (varParameter + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_Config.Value));
             }
             return (varSQL + (varCollumn + (") Values(" + (varParameter + ")"))));
         }

@@ -364,7 +364,7 @@ namespace ICON.Database
                 if (colvalue != "") { colvalue = colvalue + ","; }                
                 // The type name tells ToDataTypeSQL how to render the value as a literal. These
                 // names must match the column types used in the table.
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.CreateBy?.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.CreateBy);
             }
 
             if (this.Sys_FileAttach.EditCreateDate == true)
@@ -382,7 +382,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "FileData";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("text", this.Sys_FileAttach.FileData?.ToString());                
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("text", this.Sys_FileAttach.FileData);                
             }
 
             if (this.Sys_FileAttach.EditFileDescription == true)
@@ -390,7 +390,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "FileDescription";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.FileDescription?.ToString());                
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.FileDescription);                
             }
 
             if (this.Sys_FileAttach.EditFileName == true)
@@ -398,7 +398,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "FileName";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.FileName?.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.FileName);
             }
 
             if (this.Sys_FileAttach.EditID == true)
@@ -406,7 +406,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "ID";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.ID?.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.ID);
             }
 
             if (this.Sys_FileAttach.EditIsTemp == true)
@@ -424,7 +424,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "ModifyBy";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.ModifyBy?.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.ModifyBy);
                 
             }
 
@@ -442,7 +442,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "RefId";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.RefId?.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.RefId);
             }
 
             if (this.Sys_FileAttach.EditStatus == true)
@@ -450,7 +450,7 @@ namespace ICON.Database
                 if (colname != "") { colname = colname + ","; }
                 colname = colname + "Status";
                 if (colvalue != "") { colvalue = colvalue + ","; }
-                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.Status?.ToString());
+                colvalue = colvalue + ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.Sys_FileAttach.Status);
             }
 
             return sqlCommand + colname + ") Values(" + colvalue + ")";
