@@ -586,15 +586,15 @@ namespace ICON.Database
 
 		public void Insert(Connection con)
 		{
-			string fields = "INSERT INTO EcoSticker (";
-			string values = "";
+			string cmd = "INSERT INTO EcoSticker (";
+			string fields = "";
 			string valuesparam = "";
 			ParameterCollection pc = new ParameterCollection();
 
 			if (this.EcoSticker.EditBrand)
 			{
-				if (values != "") values += ",";
-				values += "Brand";
+				if (fields != "") fields += ",";
+				fields += "Brand";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Brand";
 				pc.AddWithValue("@Brand", this.EcoSticker.Brand);
@@ -602,8 +602,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditCarId)
 			{
-				if (values != "") values += ",";
-				values += "CarId";
+				if (fields != "") fields += ",";
+				fields += "CarId";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@CarId";
 				pc.AddWithValue("@CarId", this.EcoSticker.CarId);
@@ -611,8 +611,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditCompanyInfo)
 			{
-				if (values != "") values += ",";
-				values += "CompanyInfo";
+				if (fields != "") fields += ",";
+				fields += "CompanyInfo";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@CompanyInfo";
 				pc.AddWithValue("@CompanyInfo", this.EcoSticker.CompanyInfo);
@@ -620,8 +620,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditCreateBy)
 			{
-				if (values != "") values += ",";
-				values += "CreateBy";
+				if (fields != "") fields += ",";
+				fields += "CreateBy";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@CreateBy";
 				pc.AddWithValue("@CreateBy", this.EcoSticker.CreateBy);
@@ -629,8 +629,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditCreateDate)
 			{
-				if (values != "") values += ",";
-				values += "CreateDate";
+				if (fields != "") fields += ",";
+				fields += "CreateDate";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@CreateDate";
 				// DateTime is passed as a typed parameter, so no string formatting or culture is
@@ -640,8 +640,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditGrade)
 			{
-				if (values != "") values += ",";
-				values += "Grade";
+				if (fields != "") fields += ",";
+				fields += "Grade";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Grade";
 				pc.AddWithValue("@Grade", this.EcoSticker.Grade);
@@ -649,8 +649,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditId)
 			{
-				if (values != "") values += ",";
-				values += "Id";
+				if (fields != "") fields += ",";
+				fields += "Id";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Id";
 				pc.AddWithValue("@Id", this.EcoSticker.Id);
@@ -658,8 +658,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditImg_Picture)
 			{
-				if (values != "") values += ",";
-				values += "Img_Picture";
+				if (fields != "") fields += ",";
+				fields += "Img_Picture";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Img_Picture";
 				pc.AddWithValue("@Img_Picture", this.EcoSticker.Img_Picture);
@@ -667,8 +667,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditImg_Thumnail)
 			{
-				if (values != "") values += ",";
-				values += "Img_Thumnail";
+				if (fields != "") fields += ",";
+				fields += "Img_Thumnail";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Img_Thumnail";
 				pc.AddWithValue("@Img_Thumnail", this.EcoSticker.Img_Thumnail);
@@ -676,8 +676,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditModel)
 			{
-				if (values != "") values += ",";
-				values += "Model";
+				if (fields != "") fields += ",";
+				fields += "Model";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Model";
 				pc.AddWithValue("@Model", this.EcoSticker.Model);
@@ -685,8 +685,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditModifyBy)
 			{
-				if (values != "") values += ",";
-				values += "ModifyBy";
+				if (fields != "") fields += ",";
+				fields += "ModifyBy";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@ModifyBy";
 				pc.AddWithValue("@ModifyBy", this.EcoSticker.ModifyBy);
@@ -694,8 +694,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditModifyDate)
 			{
-				if (values != "") values += ",";
-				values += "ModifyDate";
+				if (fields != "") fields += ",";
+				fields += "ModifyDate";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@ModifyDate";
 				pc.AddWithValue("@ModifyDate", this.EcoSticker.ModifyDate);
@@ -703,8 +703,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditPrivatekey)
 			{
-				if (values != "") values += ",";
-				values += "Privatekey";
+				if (fields != "") fields += ",";
+				fields += "Privatekey";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Privatekey";
 				pc.AddWithValue("@Privatekey", this.EcoSticker.Privatekey);
@@ -712,8 +712,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditStatus)
 			{
-				if (values != "") values += ",";
-				values += "Status";
+				if (fields != "") fields += ",";
+				fields += "Status";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Status";
 				pc.AddWithValue("@Status", this.EcoSticker.Status);
@@ -721,8 +721,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditStk_Pdf)
 			{
-				if (values != "") values += ",";
-				values += "Stk_Pdf";
+				if (fields != "") fields += ",";
+				fields += "Stk_Pdf";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Stk_Pdf";
 				pc.AddWithValue("@Stk_Pdf", this.EcoSticker.Stk_Pdf);
@@ -730,8 +730,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditStk_Picture)
 			{
-				if (values != "") values += ",";
-				values += "Stk_Picture";
+				if (fields != "") fields += ",";
+				fields += "Stk_Picture";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@Stk_Picture";
 				pc.AddWithValue("@Stk_Picture", this.EcoSticker.Stk_Picture);
@@ -739,8 +739,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditVCId)
 			{
-				if (values != "") values += ",";
-				values += "VCId";
+				if (fields != "") fields += ",";
+				fields += "VCId";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@VCId";
 				pc.AddWithValue("@VCId", this.EcoSticker.VCId);
@@ -748,8 +748,8 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditVINNO)
 			{
-				if (values != "") values += ",";
-				values += "VINNO";
+				if (fields != "") fields += ",";
+				fields += "VINNO";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += "@VINNO";
 				pc.AddWithValue("@VINNO", this.EcoSticker.VINNO);
@@ -757,8 +757,8 @@ namespace ICON.Database
 
 			// The final text wraps the two lists. Columns that are not flagged are left to the
 			// table's defaults.
-			fields += values + ") Values(" + valuesparam + ")";
-			con.ExecuteCommand(fields, pc);
+			cmd += fields + ") Values(" + valuesparam + ")";
+			con.ExecuteCommand(cmd, pc);
 		}
 
 		/// <summary>
@@ -768,14 +768,14 @@ namespace ICON.Database
 		/// </summary>
 		public string CommandInsert()
 		{
-			string fields = "INSERT INTO EcoSticker (";
-			string values = "";
+			string cmd = "INSERT INTO EcoSticker (";
+			string fields = "";
 			string valuesparam = "";
 
 			if (this.EcoSticker.EditBrand)
 			{
-				if (values != "") values += ",";
-				values += "Brand";
+				if (fields != "") fields += ",";
+				fields += "Brand";
 				if (valuesparam != "") valuesparam += ",";
 				// The first argument names the SQL type that ToDataTypeSQL formats the text for.
 				// Here it is nvarchar for strings.
@@ -784,32 +784,32 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditCarId)
 			{
-				if (values != "") values += ",";
-				values += "CarId";
+				if (fields != "") fields += ",";
+				fields += "CarId";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CarId);
 			}
 
 			if (this.EcoSticker.EditCompanyInfo)
 			{
-				if (values != "") values += ",";
-				values += "CompanyInfo";
+				if (fields != "") fields += ",";
+				fields += "CompanyInfo";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CompanyInfo);
 			}
 
 			if (this.EcoSticker.EditCreateBy)
 			{
-				if (values != "") values += ",";
-				values += "CreateBy";
+				if (fields != "") fields += ",";
+				fields += "CreateBy";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.CreateBy);
 			}
 
 			if (this.EcoSticker.EditCreateDate)
 			{
-				if (values != "") values += ",";
-				values += "CreateDate";
+				if (fields != "") fields += ",";
+				fields += "CreateDate";
 				if (valuesparam != "") valuesparam += ",";
 				// The date is turned into text with DateTime.ToString using the current culture
 				// before it is formatted as a datetime literal. The result therefore depends on
@@ -819,109 +819,109 @@ namespace ICON.Database
 
 			if (this.EcoSticker.EditGrade)
 			{
-				if (values != "") values += ",";
-				values += "Grade";
+				if (fields != "") fields += ",";
+				fields += "Grade";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Grade);
 			}
 
 			if (this.EcoSticker.EditId)
 			{
-				if (values != "") values += ",";
-				values += "Id";
+				if (fields != "") fields += ",";
+				fields += "Id";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Id);
 			}
 
 			if (this.EcoSticker.EditImg_Picture)
 			{
-				if (values != "") values += ",";
-				values += "Img_Picture";
+				if (fields != "") fields += ",";
+				fields += "Img_Picture";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Picture);
 			}
 
 			if (this.EcoSticker.EditImg_Thumnail)
 			{
-				if (values != "") values += ",";
-				values += "Img_Thumnail";
+				if (fields != "") fields += ",";
+				fields += "Img_Thumnail";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Img_Thumnail);
 			}
 
 			if (this.EcoSticker.EditModel)
 			{
-				if (values != "") values += ",";
-				values += "Model";
+				if (fields != "") fields += ",";
+				fields += "Model";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Model);
 			}
 
 			if (this.EcoSticker.EditModifyBy)
 			{
-				if (values != "") values += ",";
-				values += "ModifyBy";
+				if (fields != "") fields += ",";
+				fields += "ModifyBy";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.ModifyBy);
 			}
 
 			if (this.EcoSticker.EditModifyDate)
 			{
-				if (values != "") values += ",";
-				values += "ModifyDate";
+				if (fields != "") fields += ",";
+				fields += "ModifyDate";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("datetime", this.EcoSticker.ModifyDate.ToString());
 			}
 
 			if (this.EcoSticker.EditPrivatekey)
 			{
-				if (values != "") values += ",";
-				values += "Privatekey";
+				if (fields != "") fields += ",";
+				fields += "Privatekey";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Privatekey);
 			}
 
 			if (this.EcoSticker.EditStatus)
 			{
-				if (values != "") values += ",";
-				values += "Status";
+				if (fields != "") fields += ",";
+				fields += "Status";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Status);
 			}
 
 			if (this.EcoSticker.EditStk_Pdf)
 			{
-				if (values != "") values += ",";
-				values += "Stk_Pdf";
+				if (fields != "") fields += ",";
+				fields += "Stk_Pdf";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Pdf);
 			}
 
 			if (this.EcoSticker.EditStk_Picture)
 			{
-				if (values != "") values += ",";
-				values += "Stk_Picture";
+				if (fields != "") fields += ",";
+				fields += "Stk_Picture";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.Stk_Picture);
 			}
 
 			if (this.EcoSticker.EditVCId)
 			{
-				if (values != "") values += ",";
-				values += "VCId";
+				if (fields != "") fields += ",";
+				fields += "VCId";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VCId);
 			}
 
 			if (this.EcoSticker.EditVINNO)
 			{
-				if (values != "") values += ",";
-				values += "VINNO";
+				if (fields != "") fields += ",";
+				fields += "VINNO";
 				if (valuesparam != "") valuesparam += ",";
 				valuesparam += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", this.EcoSticker.VINNO);
 			}
 
-			return fields + values + ") Values(" + valuesparam + ")";
+			return cmd + fields + ") Values(" + valuesparam + ")";
 		}
 
 		public void Update(Connection con)
