@@ -251,80 +251,80 @@ namespace ICON.Database
 		public void Insert(Connection con)
 		{
 			string cmd = "INSERT INTO Master_User (";
-			string value1 = "";
-			string value2 = "";
+			string fields = "";
+			string values = "";
 			ParameterCollection pc = new ParameterCollection();
 			if (Master_User.EditCreateBy)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "CreateBy";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@CreateBy";
+				if (fields != "") { fields += ","; }
+				fields += "CreateBy";
+				if (values != "") { values += ","; }
+				values += "@CreateBy";
 				pc.AddWithValue("@CreateBy", Master_User.CreateBy);}
 			if (Master_User.EditCreateDate)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "CreateDate";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@CreateDate";
+				if (fields != "") { fields += ","; }
+				fields += "CreateDate";
+				if (values != "") { values += ","; }
+				values += "@CreateDate";
 				pc.AddWithValue("@CreateDate", Master_User.CreateDate);}
 			if (Master_User.EditId)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Id";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Id";
+				if (fields != "") { fields += ","; }
+				fields += "Id";
+				if (values != "") { values += ","; }
+				values += "@Id";
 				pc.AddWithValue("@Id", Master_User.Id);}
 			if (Master_User.EditMidifyBy)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "MidifyBy";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@MidifyBy";
+				if (fields != "") { fields += ","; }
+				fields += "MidifyBy";
+				if (values != "") { values += ","; }
+				values += "@MidifyBy";
 				pc.AddWithValue("@MidifyBy", Master_User.MidifyBy);}
 			if (Master_User.EditModifyDate)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "ModifyDate";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@ModifyDate";
+				if (fields != "") { fields += ","; }
+				fields += "ModifyDate";
+				if (values != "") { values += ","; }
+				values += "@ModifyDate";
 				pc.AddWithValue("@ModifyDate", Master_User.ModifyDate);}
 			if (Master_User.EditName)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Name";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Name";
+				if (fields != "") { fields += ","; }
+				fields += "Name";
+				if (values != "") { values += ","; }
+				values += "@Name";
 				pc.AddWithValue("@Name", Master_User.Name);}
 			if (Master_User.EditPassword)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Password";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Password";
+				if (fields != "") { fields += ","; }
+				fields += "Password";
+				if (values != "") { values += ","; }
+				values += "@Password";
 				pc.AddWithValue("@Password", Master_User.Password);}
 			if (Master_User.EditStatus)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Status";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Status";
+				if (fields != "") { fields += ","; }
+				fields += "Status";
+				if (values != "") { values += ","; }
+				values += "@Status";
 				pc.AddWithValue("@Status", Master_User.Status);}
 			if (Master_User.EditTel)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Tel";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Tel";
+				if (fields != "") { fields += ","; }
+				fields += "Tel";
+				if (values != "") { values += ","; }
+				values += "@Tel";
 				pc.AddWithValue("@Tel", Master_User.Tel);}
 			if (Master_User.EditUsername)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Username";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Username";
+				if (fields != "") { fields += ","; }
+				fields += "Username";
+				if (values != "") { values += ","; }
+				values += "@Username";
 				pc.AddWithValue("@Username", Master_User.Username);}
-			cmd = cmd + value1 + ") Values(" + value2 + ")";
+			cmd = cmd + fields + ") Values(" + values + ")";
 				con.ExecuteCommand(cmd, pc);
 		}
 			
@@ -335,69 +335,69 @@ namespace ICON.Database
 		public string CommandInsert()
 		{
 			string cmd = "INSERT INTO Master_User (";
-			string value1 = "";
-			string value2 = "";
+			string fields = "";
+			string values = "";
 			if (Master_User.EditCreateBy)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "CreateBy";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.CreateBy);}
+				if (fields != "") { fields += ","; }
+				fields += "CreateBy";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.CreateBy);}
 			if (Master_User.EditCreateDate)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "CreateDate";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("datetime", Master_User.CreateDate.ToString());}
+				if (fields != "") { fields += ","; }
+				fields += "CreateDate";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("datetime", Master_User.CreateDate.ToString());}
 			if (Master_User.EditId)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Id";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Id);}
+				if (fields != "") { fields += ","; }
+				fields += "Id";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Id);}
 			if (Master_User.EditMidifyBy)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "MidifyBy";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.MidifyBy);}
+				if (fields != "") { fields += ","; }
+				fields += "MidifyBy";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.MidifyBy);}
 			if (Master_User.EditModifyDate)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "ModifyDate";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("datetime", Master_User.ModifyDate.ToString());}
+				if (fields != "") { fields += ","; }
+				fields += "ModifyDate";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("datetime", Master_User.ModifyDate.ToString());}
 			if (Master_User.EditName)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Name";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Name);}
+				if (fields != "") { fields += ","; }
+				fields += "Name";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Name);}
 			if (Master_User.EditPassword)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Password";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Password);}
+				if (fields != "") { fields += ","; }
+				fields += "Password";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Password);}
 			if (Master_User.EditStatus)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Status";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Status);}
+				if (fields != "") { fields += ","; }
+				fields += "Status";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Status);}
 			if (Master_User.EditTel)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Tel";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Tel);}
+				if (fields != "") { fields += ","; }
+				fields += "Tel";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Tel);}
 			if (Master_User.EditUsername)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Username";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Username);}
-			cmd = cmd + value1 + ") Values(" + value2 + ")";
+				if (fields != "") { fields += ","; }
+				fields += "Username";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_User.Username);}
+			cmd = cmd + fields + ") Values(" + values + ")";
 			return cmd;
 		}
 		

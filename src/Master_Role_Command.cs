@@ -109,68 +109,68 @@ namespace ICON.Database
 		public void Insert(Connection con)
 		{
 			string cmd = "INSERT INTO Master_Role (";
-			string value1 = "";
-			string value2 = "";
+			string fields = "";
+			string values = "";
 			ParameterCollection pc = new ParameterCollection();
 			if (Master_Role.EditCode)
 			{
 				// The column list and the value list each get a comma only after their first
 				// entry, which keeps both lists in step, e.g. "Code,Name" with "@Code,@Name".
-				if (value1 != "") { value1 += ","; }
-				value1 += "Code";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Code";
+				if (fields != "") { fields += ","; }
+				fields += "Code";
+				if (values != "") { values += ","; }
+				values += "@Code";
 				pc.AddWithValue("@Code", Master_Role.Code);}
 			if (Master_Role.EditCreateBy)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "CreateBy";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@CreateBy";
+				if (fields != "") { fields += ","; }
+				fields += "CreateBy";
+				if (values != "") { values += ","; }
+				values += "@CreateBy";
 				pc.AddWithValue("@CreateBy", Master_Role.CreateBy);}
 			if (Master_Role.EditCreateDate)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "CreateDate";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@CreateDate";
+				if (fields != "") { fields += ","; }
+				fields += "CreateDate";
+				if (values != "") { values += ","; }
+				values += "@CreateDate";
 				pc.AddWithValue("@CreateDate", Master_Role.CreateDate);}
 			if (Master_Role.EditId)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Id";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Id";
+				if (fields != "") { fields += ","; }
+				fields += "Id";
+				if (values != "") { values += ","; }
+				values += "@Id";
 				pc.AddWithValue("@Id", Master_Role.Id);}
 			if (Master_Role.EditModifyBy)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "ModifyBy";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@ModifyBy";
+				if (fields != "") { fields += ","; }
+				fields += "ModifyBy";
+				if (values != "") { values += ","; }
+				values += "@ModifyBy";
 				pc.AddWithValue("@ModifyBy", Master_Role.ModifyBy);}
 			if (Master_Role.EditModifyDate)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "ModifyDate";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@ModifyDate";
+				if (fields != "") { fields += ","; }
+				fields += "ModifyDate";
+				if (values != "") { values += ","; }
+				values += "@ModifyDate";
 				pc.AddWithValue("@ModifyDate", Master_Role.ModifyDate);}
 			if (Master_Role.EditName)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Name";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Name";
+				if (fields != "") { fields += ","; }
+				fields += "Name";
+				if (values != "") { values += ","; }
+				values += "@Name";
 				pc.AddWithValue("@Name", Master_Role.Name);}
 			if (Master_Role.EditStatus)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Status";
-				if (value2 != "") { value2 += ","; }
-				value2 += "@Status";
+				if (fields != "") { fields += ","; }
+				fields += "Status";
+				if (values != "") { values += ","; }
+				values += "@Status";
 				pc.AddWithValue("@Status", Master_Role.Status);}
-			cmd = cmd + value1 + ") Values(" + value2 + ")";
+			cmd = cmd + fields + ") Values(" + values + ")";
 				con.ExecuteCommand(cmd, pc);
 		}
 			
@@ -182,59 +182,59 @@ namespace ICON.Database
 		public string CommandInsert()
 		{
 			string cmd = "INSERT INTO Master_Role (";
-			string value1 = "";
-			string value2 = "";
+			string fields = "";
+			string values = "";
 			if (Master_Role.EditCode)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Code";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Code);}
+				if (fields != "") { fields += ","; }
+				fields += "Code";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Code);}
 			if (Master_Role.EditCreateBy)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "CreateBy";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.CreateBy);}
+				if (fields != "") { fields += ","; }
+				fields += "CreateBy";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.CreateBy);}
 			if (Master_Role.EditCreateDate)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "CreateDate";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("datetime", Master_Role.CreateDate.ToString());}
+				if (fields != "") { fields += ","; }
+				fields += "CreateDate";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("datetime", Master_Role.CreateDate.ToString());}
 			if (Master_Role.EditId)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Id";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Id);}
+				if (fields != "") { fields += ","; }
+				fields += "Id";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Id);}
 			if (Master_Role.EditModifyBy)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "ModifyBy";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.ModifyBy);}
+				if (fields != "") { fields += ","; }
+				fields += "ModifyBy";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.ModifyBy);}
 			if (Master_Role.EditModifyDate)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "ModifyDate";
-				if (value2 != "") { value2 += ","; }
+				if (fields != "") { fields += ","; }
+				fields += "ModifyDate";
+				if (values != "") { values += ","; }
 				// ModifyDate is formatted here as "date", while CreateDate is formatted as
 				// "datetime".
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("date", Master_Role.ModifyDate);}
+				values += ICON.Utilities.Convert.ToDataTypeSQL("date", Master_Role.ModifyDate);}
 			if (Master_Role.EditName)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Name";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Name);}
+				if (fields != "") { fields += ","; }
+				fields += "Name";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Name);}
 			if (Master_Role.EditStatus)
 			{
-				if (value1 != "") { value1 += ","; }
-				value1 += "Status";
-				if (value2 != "") { value2 += ","; }
-				value2 += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Status);}
-			cmd = cmd + value1 + ") Values(" + value2 + ")";
+				if (fields != "") { fields += ","; }
+				fields += "Status";
+				if (values != "") { values += ","; }
+				values += ICON.Utilities.Convert.ToDataTypeSQL("nvarchar", Master_Role.Status);}
+			cmd = cmd + fields + ") Values(" + values + ")";
 			return cmd;
 		}
 		
