@@ -36,7 +36,7 @@ namespace ICON.Database
         }
         #endregion
 
-        #region " Public Fuctions "
+        #region " Public Functions "
 
         /// <summary>
         /// Copies the row into the object one column at a time. A column the table does not have
